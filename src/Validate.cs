@@ -51,8 +51,7 @@ namespace Cyteren.Validate {
         public static void NotBlank(string s, string paramName, string message) {
             NotEmpty(s, paramName, message);
             // \s matches tabs and newlines too, so "\t \n" reduces to "" and is rejected.
-            string whitespaceTrimmed = Regex.Replace(s, @"\s", "");
-            if (whitespaceTrimmed == "") {
+            if (Regex.Replace(s, @"\s", "") == "") {
                 ThrowArgumentOutOfRangeException(paramName, message);
             }
         }
